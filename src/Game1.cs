@@ -1035,7 +1035,7 @@ namespace WindowsGame3
         }
 
         /// <summary>
-        /// Draws one screen chosen by the flags in order: title, credits, result, black-hole death,
+        /// Draws one screen chosen by the flags in order: credits, title, result, black-hole death,
         /// countdown, play. Draw also changes state on the result screen.
         /// </summary>
         protected override void Draw(GameTime gameTime)
@@ -1047,7 +1047,7 @@ namespace WindowsGame3
             timer += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
             cartoon = Content.Load<Texture2D>(textcartoon);
             cartoon2 = Content.Load<Texture2D>(textcartoon2);
-            if (interfac == true)
+            if (interfac == true && !end)
             {
                
                 spriteBatch.Begin();

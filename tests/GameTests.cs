@@ -182,5 +182,16 @@ namespace WindowsGame3.Tests
             game.RunOneFrame();
             Assert.True(game.Exited);
         }
+
+        [Fact]
+        public void EscapeOnTheTitleRunsTheCreditsAndExits()
+        {
+            using var game = new Runner();
+            game.Press(Keys.Escape);
+            Assert.Equal(credits, game.Credits());
+            game.RunOneFrame();
+            Assert.True(game.Exited);
+            Assert.False(game.isstart);
+        }
     }
 }
