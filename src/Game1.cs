@@ -430,9 +430,8 @@ namespace WindowsGame3
                     for (int a = 0; a < 200; a++)
                         block1[a].rec(block1[a].x, block1[a].y, block1[a].w, block1[a].h);
 
-                    // Parks the clock just past the right edge; it only moves in from there after
-                    // a spawn resets it.
-                    clock1 = new position(801, 101, 0, 0, 50, 50, false);
+                    // Parks the clock off screen to the left, as at the start, until its first spawn.
+                    clock1 = new position(-71, 101, 0, 0, 50, 50, false);
                     timedelay7 = 0;
                     timedelay8 = 0;
                 }
@@ -975,13 +974,12 @@ namespace WindowsGame3
                  clock1.x = -50;
                  toto = true;
             }
-             // While slowed, runner two is pushed back 1 pixel per frame. timedelay3 is reset
-             // here, not timedelay4.
+             // While slowed, runner two is pushed back 1 pixel per frame.
              if (toto == true)
             {
                 timedelay7 += (int)gameTime.ElapsedGameTime.TotalMilliseconds;
                 cartoonprop2.x -= 1;
-                timedelay3 = 0;
+                timedelay4 = 0;
             }
             else
             {

@@ -167,6 +167,8 @@ namespace WindowsGame3.Tests
             var two = game.Get<position>("cartoonprop2");
             Assert.Equal((400, 420, 400, 100), (one.x, one.y, two.x, two.y));
             Assert.All(game.Get<position[]>("block1").Take(200), b => Assert.Equal((801, false), (b.x, b.blockgo)));
+            // The clock stays off the field until its first spawn, as in the first round.
+            Assert.True(game.Get<position>("clock1").x < -50);
         }
 
         [Fact]
@@ -192,6 +194,33 @@ namespace WindowsGame3.Tests
             game.RunOneFrame();
             Assert.True(game.Exited);
             Assert.False(game.isstart);
+        }
+
+        [Fact]
+        public void TheClockPushesTheOtherRunnerBackForTwoSeconds()
+        {
+            using var game = new Runner();
+            game.ToPlay();
+            game.Set("boxtime", int.MaxValue);
+            var one = game.Get<position>("cartoonprop");
+            var two = game.Get<position>("cartoonprop2");
+            var clock = game.Get<position>("clock1");
+            // Runner two has been left of x 400 for 2 s, so it drifts back right.
+            two.x = 300;
+            game.Set("timedelay4", 2000);
+            game.Frame();
+            Assert.Equal(301, two.x);
+            // Runner one takes the clock on the first of 125 frames (2 s); runner two goes back 1 a frame.
+            (clock.x, clock.y) = (one.x + 5, one.y);
+            game.Frames(125);
+            Assert.Equal(177, two.x);
+            game.Frames(10);
+            Assert.Equal(177, two.x);
+            (clock.x, clock.y) = (two.x + 5, two.y);
+            game.Frames(125);
+            Assert.Equal(275, one.x);
+            game.Frames(10);
+            Assert.Equal(275, one.x);
         }
     }
 }
