@@ -15,7 +15,7 @@ namespace WindowsGame3.Tests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly FieldInfo[] statics = typeof(Game1).GetFields(BindingFlags.Static | BindingFlags.NonPublic);
-        private static readonly object[] loaded = statics.Select(f => f.GetValue(null)).Select(v => v is float[] a ? a.Clone() : v).ToArray();
+        private static readonly object[] loaded = statics.Select(f => Copy(f.GetValue(null))).ToArray();
         private readonly GameTime step = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1.0 / 60));
         public bool Exited;
 
@@ -23,12 +23,15 @@ namespace WindowsGame3.Tests
         {
             // Game1's statics outlive an instance: put back the values they had when it was loaded.
             for (int i = 0; i < statics.Length; i++)
-                statics[i].SetValue(null, loaded[i] is float[] a ? a.Clone() : loaded[i]);
+                statics[i].SetValue(null, Copy(loaded[i]));
             Exiting += (sender, args) => Exited = true;
             RunOneFrame();
         }
 
-        private static List<Keys> held => (List<Keys>)typeof(Keyboard).GetField("_keys", All).GetValue(null);
+        /// <summary>The statics are values and strings, and one array, which is copied.</summary>
+        private static object Copy(object value) => value is float[] array ? array.Clone() : value;
+
+        private static List<Keys> Held => (List<Keys>)typeof(Keyboard).GetField("_keys", All).GetValue(null);
 
         public T Get<T>(string name) => (T)typeof(Game1).GetField(name, All).GetValue(this);
 
@@ -62,9 +65,9 @@ namespace WindowsGame3.Tests
         /// <summary>Holds the key down for the given number of frames.</summary>
         public void Press(Keys key, int frames = 1)
         {
-            held.Add(key);
+            Held.Add(key);
             Frames(frames);
-            held.Remove(key);
+            Held.Remove(key);
         }
 
         /// <summary>From the title: Space and the zoom to the how-to-play screen.</summary>
