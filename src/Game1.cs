@@ -289,6 +289,8 @@ namespace WindowsGame3
         protected override void LoadContent()
         {
            
+            // Initialize made the first batch; free it before this one takes its place.
+            spriteBatch.Dispose();
             spriteBatch = new SpriteBatch(GraphicsDevice);
         }
 
