@@ -49,12 +49,9 @@ namespace WindowsGame3
         /// </summary>
         public static int ran(int n)
         {
-           int num;
-             Random from = generator;
             // Next(n) returns 0 to n-1, so ran(6) gives 0 through 5; n of 0 returns 0 and a
             // negative n throws.
-            num = from.Next(n);
-            return num;
+            return generator.Next(n);
     }
     }
 
