@@ -368,10 +368,9 @@ namespace WindowsGame3
                     p2 = false;
                      isstart = false;
                     gameover1 = false;
-                    float[] i = new float[4];
                     // The countdown treats 0 as "not started yet", so the scales must be zeroed
                     // for the countdown to play again.
-                    sizestart = i;
+                    sizestart = new float[4];
                     boxtime = 300;
                      keydelay = 250;
                      timedelay = -1000;
