@@ -778,8 +778,8 @@ namespace WindowsGame3
                         {
                             // Zero-width left edge of the block at its x.
                             Rectangle block2 = block1[a].rec(block1[a].x,block1[a].y,0,block1[a].h);
-                            Rectangle cartoon2 = cartoonprop.rec(cartoonprop.x, cartoonprop.y, 44, cartoonprop.h);
-                            if (block2.Intersects(cartoon2))
+                            Rectangle cartoonbox = cartoonprop.rec(cartoonprop.x, cartoonprop.y, 44, cartoonprop.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 // The push is time plus 1 so the runner moves back faster than the
                                 // block scrolls and can fall off the left edge.
@@ -789,8 +789,8 @@ namespace WindowsGame3
                             }
                             // Zero-height bottom edge of the block, 50 below its top.
                             block2 = block1[a].rec(block1[a].x, (block1[a].y + 50), block1[a].w, 0);
-                            cartoon2 = cartoonprop.rec(cartoonprop.x, cartoonprop.y, cartoonprop.w, cartoonprop.h);
-                            if (block2.Intersects(cartoon2))
+                            cartoonbox = cartoonprop.rec(cartoonprop.x, cartoonprop.y, cartoonprop.w, cartoonprop.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 if (ball_down == true)
                                 {
@@ -820,8 +820,8 @@ namespace WindowsGame3
                             }
 
                             block2 = block1[a].rec(block1[a].x,block1[a].y,block1[a].w,0); 
-                           cartoon2 = cartoonprop.rec(cartoonprop.x, cartoonprop.y, cartoonprop.w,cartoonprop.h);
-                            if (block2.Intersects(cartoon2))
+                           cartoonbox = cartoonprop.rec(cartoonprop.x, cartoonprop.y, cartoonprop.w,cartoonprop.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 if (ball_down == true)
                                 {
@@ -878,16 +878,16 @@ namespace WindowsGame3
                         for (int a = 0; a < 200; a++)
                         {
                             Rectangle block2 = block1[a].rec(block1[a].x, block1[a].y, 0, block1[a].h);
-                            Rectangle cartoon2 = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, 44, cartoonprop2.h);
-                            if (block2.Intersects(cartoon2))
+                            Rectangle cartoonbox = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, 44, cartoonprop2.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 cartoonprop2.x -= time;
                                  cartoonprop2.x -= 1;
                                 timedelay4 = 0;
                             }
                             block2 = block1[a].rec(block1[a].x, (block1[a].y + 50), block1[a].w, 0);
-                            cartoon2 = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, cartoonprop2.w, cartoonprop2.h);
-                            if (block2.Intersects(cartoon2))
+                            cartoonbox = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, cartoonprop2.w, cartoonprop2.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 if (ball_down2== true)
                                 {
@@ -917,8 +917,8 @@ namespace WindowsGame3
                             }
 
                             block2 = block1[a].rec(block1[a].x, block1[a].y, block1[a].w, 0);
-                            cartoon2 = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, cartoonprop2.w, cartoonprop2.h);
-                            if (block2.Intersects(cartoon2))
+                            cartoonbox = cartoonprop2.rec(cartoonprop2.x, cartoonprop2.y, cartoonprop2.w, cartoonprop2.h);
+                            if (block2.Intersects(cartoonbox))
                             {
                                 if (ball_down2 == true)
                                 {
@@ -1017,11 +1017,11 @@ namespace WindowsGame3
                 toto2 = false;
             }
             cartoon3 = new Rectangle(cartoonprop2.x, cartoonprop2.y, cartoonprop2.w, cartoonprop2.h);
-            Rectangle cartoon33 = new Rectangle(bomb1.x, bomb1.y, bomb1.w, bomb1.h);
+            Rectangle bombbox = new Rectangle(bomb1.x, bomb1.y, bomb1.w, bomb1.h);
             cartoon32 = new Rectangle(cartoonprop.x, cartoonprop.y, cartoonprop.w, cartoonprop.h);
             // Either runner taking the bomb clears the field: every block is moved to x = -51,
             // past the -50 line, so the scroll stops them.
-            if (cartoon3.Intersects(cartoon33) || cartoon32.Intersects(cartoon33))
+            if (cartoon3.Intersects(bombbox) || cartoon32.Intersects(bombbox))
             {
                 bomb2.Play();
                 bomb1.x = -71;
